@@ -1,0 +1,69 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Diagnostics;
+
+namespace DateTime_Tooltips
+{
+    public partial class App : Application
+    {
+
+        public App()
+        {
+            // Handlers are attached before InitializeComponent so none of these events can be
+            // missed.
+            this.Startup += this.Application_Startup;
+            this.Exit += this.Application_Exit;
+            this.UnhandledException += this.Application_UnhandledException;
+
+            InitializeComponent();
+        }
+
+        private void Application_Startup(object sender, StartupEventArgs e)
+        {
+            this.RootVisual = new MainPage();
+        }
+
+        private void Application_Exit(object sender, EventArgs e)
+        {
+
+        }
+
+        private void Application_UnhandledException(object sender, ApplicationUnhandledExceptionEventArgs e)
+        {
+            // If the app is running outside of the debugger then report the exception using
+            // the browser's exception mechanism. On IE this will display it a yellow alert 
+            // icon in the status bar and Firefox will display a script error.
+            if (!System.Diagnostics.Debugger.IsAttached)
+            {
+
+                // NOTE: This will allow the application to continue running after an exception has been thrown
+                // but not handled. 
+                e.Handled = true;
+                // Deferred to the dispatcher so the script error is raised after this handler
+                // returns, not from inside it.
+                Deployment.Current.Dispatcher.BeginInvoke(delegate { ReportErrorToDOM(e); });
+            }
+        }
+        private void ReportErrorToDOM(ApplicationUnhandledExceptionEventArgs e)
+        {
+            // Any failure while reporting is swallowed so the handler cannot raise a second
+            // unhandled exception.
+            try
+            {
+                string errorMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
+                // Double quotes would end the JavaScript string literal below, and raw line breaks
+                // are not allowed inside it, so both are escaped first.
+                errorMsg = errorMsg.Replace('"', '\'').Replace("\r\n", @"\n");
+
+                // Throwing from script hands the message to the browser's own error reporting.
+                System.Windows.Browser.HtmlPage.Window.Eval("throw new Error(\"Unhandled Error in Silverlight Application " + errorMsg + "\");");
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}
