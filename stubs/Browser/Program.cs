@@ -1,7 +1,7 @@
-// Stand-in for the web page that hosts the Silverlight plug-in: starts the application and writes out what
-// the page shows.
+// Stand-in for the web page that hosts the Silverlight plug-in: starts the app, prints what the page shows.
 using System;
 using DateTime_Tooltips;
+using Telerik.Windows.Controls.Charting;
 
 namespace Browser
 {
@@ -11,7 +11,12 @@ namespace Browser
         {
             var app = new App();
             app.Run();
-            Console.WriteLine(app.RootVisual);
+            var chart = ((MainPage)app.RootVisual).RadChart1;
+            Console.WriteLine(chart.DefaultView.ChartLegend.Header);
+            foreach (DataPoint point in chart.DataPoints)
+            {
+                Console.WriteLine($"\n{point.XCategory}  {point.YValue}\n{point.ToolTip}");
+            }
         }
     }
 }

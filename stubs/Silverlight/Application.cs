@@ -29,29 +29,25 @@ namespace System.Windows
         // The plug-in's part: Startup, then what the Dispatcher has queued (also what is queued meanwhile), then Exit.
         public void Run()
         {
-            Guard(() => Startup?.Invoke(this, new StartupEventArgs()));
-            while (Deployment.Current.Dispatcher.Queue.TryDequeue(out Action action))
+            Action next = () => Startup?.Invoke(this, new StartupEventArgs());
+            do
             {
-                Guard(action);
-            }
-            Exit?.Invoke(this, EventArgs.Empty);
-        }
-
-        private void Guard(Action action)
-        {
-            try
-            {
-                action();
-            }
-            catch (Exception exception)
-            {
-                var e = new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception };
-                UnhandledException?.Invoke(this, e);
-                if (!e.Handled)
+                try
                 {
-                    throw;
+                    next();
+                }
+                catch (Exception exception)
+                {
+                    var e = new ApplicationUnhandledExceptionEventArgs { ExceptionObject = exception };
+                    UnhandledException?.Invoke(this, e);
+                    if (!e.Handled)
+                    {
+                        throw;
+                    }
                 }
             }
+            while (Deployment.Current.Dispatcher.Queue.TryDequeue(out next));
+            Exit?.Invoke(this, EventArgs.Empty);
         }
 
         // Loads the XAML embedded as File.xaml in the assembly that "/Assembly;component/File.xaml" names.
@@ -108,10 +104,7 @@ namespace System.Windows
     {
         internal readonly Dictionary<string, object> Names = new Dictionary<string, object>();
 
-        public object FindName(string name)
-        {
-            return Names.GetValueOrDefault(name);
-        }
+        public object FindName(string name) => Names.GetValueOrDefault(name);
     }
 }
 
@@ -134,10 +127,7 @@ namespace System.Windows.Threading
     {
         internal readonly Queue<Action> Queue = new Queue<Action>();
 
-        public void BeginInvoke(Action action)
-        {
-            Queue.Enqueue(action);
-        }
+        public void BeginInvoke(Action action) => Queue.Enqueue(action);
     }
 }
 
@@ -150,9 +140,8 @@ namespace System.Windows.Browser
 
     public class HtmlWindow
     {
-        public object Eval(string code)
+        public void Eval(string code)
         {
-            return null;
         }
     }
 }

@@ -1,6 +1,10 @@
-// Stand-in for the chart library (assembly Telerik.Windows.Controls.Charting), with the members MainPage calls.
+// Stand-in for the chart library (assembly Telerik.Windows.Controls.Charting), with the members MainPage calls:
+// it maps the items to data points with their tooltips, and leaves the drawing to the renderer.
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using Telerik.Windows.Controls.Charting;
 
@@ -11,6 +15,9 @@ namespace Telerik.Windows.Controls
         public ChartView DefaultView { get; } = new ChartView();
         public List<SeriesMapping> SeriesMappings { get; } = new List<SeriesMapping>();
         public IEnumerable ItemsSource { get; set; }
+
+        public IEnumerable<DataPoint> DataPoints => SeriesMappings.SelectMany(mapping =>
+            ItemsSource.Cast<object>().Select(item => mapping.CreatePoint(item, DefaultView.ChartArea.AxisX.IsDateTime)));
     }
 }
 
@@ -33,7 +40,7 @@ namespace Telerik.Windows.Controls.Charting
         public object Header { get; set; }
     }
 
-    // Drawing is the renderer's: the axis layout and label angle are only kept.
+    // The axis layout and label angle are the renderer's, and only kept.
     public class Axis
     {
         public double LabelRotationAngle { get; set; }
@@ -51,6 +58,37 @@ namespace Telerik.Windows.Controls.Charting
     {
         public SeriesDefinition SeriesDefinition { get; set; }
         public List<ItemMapping> ItemMappings { get; } = new List<ItemMapping>();
+
+        internal DataPoint CreatePoint(object item, bool isDateTime)
+        {
+            var point = new DataPoint();
+            foreach (ItemMapping mapping in ItemMappings)
+            {
+                object value = item.GetType().GetProperty(mapping.FieldName).GetValue(item);
+                if (mapping.DataPointMember == DataPointMember.YValue)
+                {
+                    point.YValue = Convert.ToDouble(value);
+                }
+                else
+                {
+                    // Off a date axis the category is plain text, which a date format leaves as it is.
+                    point.XCategory = isDateTime ? value : value.ToString();
+                }
+            }
+            if (SeriesDefinition.ShowItemToolTips)
+            {
+                point.ToolTip = Regex.Replace(SeriesDefinition.ItemToolTipFormat, @"#([XY])\{(.*?)\}", match => string.Format(
+                    "{0:" + match.Groups[2].Value + "}", match.Groups[1].Value == "X" ? point.XCategory : point.YValue));
+            }
+            return point;
+        }
+    }
+
+    public class DataPoint
+    {
+        public object XCategory { get; set; }
+        public double YValue { get; set; }
+        public string ToolTip { get; set; }
     }
 
     public class SeriesDefinition
