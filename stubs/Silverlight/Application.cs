@@ -94,15 +94,15 @@ namespace System.Windows
 
     public class Deployment
     {
-        public static Deployment Current { get; } = new Deployment();
-        public Dispatcher Dispatcher { get; } = new Dispatcher();
+        public static Deployment Current { get; } = new();
+        public Dispatcher Dispatcher { get; } = new();
     }
 
     public class UIElement { }
 
     public class FrameworkElement : UIElement
     {
-        internal readonly Dictionary<string, object> Names = new Dictionary<string, object>();
+        internal readonly Dictionary<string, object> Names = new();
 
         public object FindName(string name) => Names.GetValueOrDefault(name);
     }
@@ -117,7 +117,7 @@ namespace System.Windows.Controls
 
     public class Grid : FrameworkElement
     {
-        public List<UIElement> Children { get; } = new List<UIElement>();
+        public List<UIElement> Children { get; } = new();
     }
 }
 
@@ -125,7 +125,7 @@ namespace System.Windows.Threading
 {
     public class Dispatcher
     {
-        internal readonly Queue<Action> Queue = new Queue<Action>();
+        internal readonly Queue<Action> Queue = new();
 
         public void BeginInvoke(Action action) => Queue.Enqueue(action);
     }
@@ -135,7 +135,7 @@ namespace System.Windows.Browser
 {
     public static class HtmlPage
     {
-        public static HtmlWindow Window { get; } = new HtmlWindow();
+        public static HtmlWindow Window { get; } = new();
     }
 
     public class HtmlWindow

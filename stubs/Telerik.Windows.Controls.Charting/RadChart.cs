@@ -12,8 +12,8 @@ namespace Telerik.Windows.Controls
 {
     public class RadChart : FrameworkElement
     {
-        public ChartView DefaultView { get; } = new ChartView();
-        public List<SeriesMapping> SeriesMappings { get; } = new List<SeriesMapping>();
+        public ChartView DefaultView { get; } = new();
+        public List<SeriesMapping> SeriesMappings { get; } = new();
         public IEnumerable ItemsSource { get; set; }
 
         public IEnumerable<DataPoint> DataPoints => SeriesMappings.SelectMany(mapping =>
@@ -25,13 +25,13 @@ namespace Telerik.Windows.Controls.Charting
 {
     public class ChartView
     {
-        public ChartArea ChartArea { get; } = new ChartArea();
-        public ChartLegend ChartLegend { get; } = new ChartLegend();
+        public ChartArea ChartArea { get; } = new();
+        public ChartLegend ChartLegend { get; } = new();
     }
 
     public class ChartArea
     {
-        public AxisX AxisX { get; } = new AxisX();
+        public AxisX AxisX { get; } = new();
     }
 
     public class ChartLegend
@@ -57,7 +57,7 @@ namespace Telerik.Windows.Controls.Charting
     public class SeriesMapping
     {
         public SeriesDefinition SeriesDefinition { get; set; }
-        public List<ItemMapping> ItemMappings { get; } = new List<ItemMapping>();
+        public List<ItemMapping> ItemMappings { get; } = new();
 
         internal DataPoint CreatePoint(object item, bool isDateTime)
         {
