@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
-using DateTime_Tooltips;
 using Xunit;
 
 namespace DateTime_Tooltips.Tests
@@ -23,6 +23,18 @@ namespace DateTime_Tooltips.Tests
             Assert.Equal(new[] { 1, 3, 4, 8 }.Select(day => new DateTime(2010, 7, day)), points.Select(point => (DateTime)point.XCategory));
             Assert.Equal("Date: Saturday, July 3, 2010\r\nValue: 3.59", points[1].ToolTip);
             Assert.Equal("Header", page.RadChart1.DefaultView.ChartLegend.Header);
+        }
+
+        [Fact]
+        public void UnhandledErrorIsReportedToThePage()
+        {
+            var error = new StringWriter();
+            Console.SetError(error);
+            var app = new App();
+            app.Startup += delegate { throw new Exception("a \"b\"\r\nc"); };
+            app.Run();
+
+            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application a 'b'\\nc", error.ToString());
         }
     }
 }

@@ -140,9 +140,8 @@ namespace System.Windows.Browser
 
     public class HtmlWindow
     {
-        public void Eval(string code)
-        {
-        }
+        // The page's error console shows what the script throws.
+        public void Eval(string code) => Console.Error.WriteLine(code);
     }
 }
 
