@@ -32,8 +32,7 @@ namespace DateTime_Tooltips
             SeriesMapping seriesMapping = new SeriesMapping();
             seriesMapping.SeriesDefinition = new SplineSeriesDefinition();
             seriesMapping.ItemMappings.Add(new ItemMapping("Score", DataPointMember.YValue));
-            // The mapping is XCategory, but Name holds a DateTime, which the date axis plots.
-            seriesMapping.ItemMappings.Add(new ItemMapping("Name", DataPointMember.XCategory));
+            seriesMapping.ItemMappings.Add(new ItemMapping("Name", DataPointMember.XValue));
 
             seriesMapping.SeriesDefinition.ShowItemToolTips = true;
             // #X{D} prints the long date and #Y{F2} two decimals, so 2.2340 shows as 2.23.

@@ -20,7 +20,7 @@ namespace DateTime_Tooltips.Tests
             Assert.Same(page.RadChart1, Assert.Single(page.LayoutRoot.Children));
             var points = page.RadChart1.DataPoints.Take(4).ToArray();
             Assert.Equal(new[] { 2.234, 3.592, 4.652, 5.193 }, points.Select(point => point.YValue));
-            Assert.Equal(new[] { 1, 3, 4, 8 }.Select(day => new DateTime(2010, 7, day)), points.Select(point => (DateTime)point.XCategory));
+            Assert.Equal(new[] { 1, 3, 4, 8 }.Select(day => new DateTime(2010, 7, day)), points.Select(point => DateTime.FromOADate(point.XValue)));
             Assert.Equal("Date: Saturday, July 3, 2010\r\nValue: 3.59", points[1].ToolTip);
             Assert.Equal("Header", page.RadChart1.DefaultView.ChartLegend.Header);
         }

@@ -15,7 +15,7 @@ namespace Browser
             Console.WriteLine(chart.DefaultView.ChartLegend.Header);
             foreach (DataPoint point in chart.DataPoints)
             {
-                Console.WriteLine($"\n{point.XCategory}  {point.YValue}\n{point.ToolTip}");
+                Console.WriteLine($"\n{DateTime.FromOADate(point.XValue)}  {point.YValue}\n{point.ToolTip}");
             }
         }
     }

@@ -71,14 +71,14 @@ namespace Telerik.Windows.Controls.Charting
                 }
                 else
                 {
-                    // Off a date axis the category is plain text, which a date format leaves as it is.
-                    point.XCategory = isDateTime ? value : value.ToString();
+                    // A date is placed on the X axis by its OLE Automation date.
+                    point.XValue = value is DateTime date ? date.ToOADate() : Convert.ToDouble(value);
                 }
             }
             if (SeriesDefinition.ShowItemToolTips)
             {
                 point.ToolTip = Regex.Replace(SeriesDefinition.ItemToolTipFormat, @"#([XY])\{(.*?)\}", match => string.Format(
-                    "{0:" + match.Groups[2].Value + "}", match.Groups[1].Value == "X" ? point.XCategory : point.YValue));
+                    "{0:" + match.Groups[2].Value + "}", match.Groups[1].Value == "Y" ? point.YValue : isDateTime ? DateTime.FromOADate(point.XValue) : point.XValue));
             }
             return point;
         }
@@ -86,7 +86,7 @@ namespace Telerik.Windows.Controls.Charting
 
     public class DataPoint
     {
-        public object XCategory { get; set; }
+        public double XValue { get; set; }
         public double YValue { get; set; }
         public string ToolTip { get; set; }
     }
@@ -105,5 +105,5 @@ namespace Telerik.Windows.Controls.Charting
         public DataPointMember DataPointMember { get; } = dataPointMember;
     }
 
-    public enum DataPointMember { YValue, XCategory }
+    public enum DataPointMember { YValue, XValue }
 }
