@@ -41,15 +41,11 @@ namespace Telerik.Windows.Controls.Charting
     }
 
     // The axis layout and label angle are the renderer's, and only kept.
-    public class Axis
-    {
-        public double LabelRotationAngle { get; set; }
-    }
-
-    public class AxisX : Axis
+    public class AxisX
     {
         public bool IsDateTime { get; set; }
         public AxisLayoutMode LayoutMode { get; set; }
+        public double LabelRotationAngle { get; set; }
     }
 
     public enum AxisLayoutMode { Inside }
